@@ -1,0 +1,28 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The engine stand-in's state is static: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts a scene as the example builds it and drives it.</summary>
+public abstract class Game
+{
+	protected Game(string level)
+	{
+		dontdisscript.sound = true;
+		Scenes.Start(level);
+	}
+
+	protected static void Frames(int n)
+	{
+		for (int i = 0; i < n; i++) Player.Frame();
+	}
+
+	protected static T Script<T>() where T : Component => Player.Find("menu").Concat(Player.Find("plane")).Concat(Player.Find("drumkit"))
+		.Select(go => go.GetComponent<T>()).First(c => c != null);
+
+	protected static bool Drew(string start) => Player.Drawn.Any(d => d.StartsWith(start));
+
+	protected static int Heard(string clip) => Player.Log.Count(l => l == "sound " + clip);
+}
