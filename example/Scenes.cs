@@ -11,6 +11,7 @@ public static class Scenes
 	{
 		Player.Reset();
 		Player.Builders["guiscene"] = Menu;
+		Player.Builders["cube Runner1"] = Level;
 		Player.LoadLevel(level);
 	}
 
@@ -52,4 +53,85 @@ public static class Scenes
 		screen.dontdes = new GameObject("dontdes");
 		screen.dontdis = Add<dontdisscript>(screen.dontdes);
 	}
+
+	/// <summary>cube Runner1: the plane on its runway between the roadside rows, the camera behind it,
+	/// the obstacle field (Clonescript) and the obstacle waves (prefebScript).</summary>
+	static void Level()
+	{
+		var plane = Thing("plane", 0, 1, -180);
+		// The plane keeps its height against its velocity: only the scripts lift and drop it.
+		plane.AddComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionY;
+		plane.AddComponent<Collider>().size = new Vector3(2, 1, 6);
+		var fly = Add<movobjscr>(plane);
+		var camera = new GameObject("camera") { tag = "MainCamera" };
+		camera.transform.position = new Vector3(0, 6, -190);
+		camera.AddComponent<Camera>();
+		camera.AddComponent<AudioSource>();
+		fly.cameras = camera;
+		fly.smoothfoll = Add<SmoothFollow>(camera);
+		fly.smoothfoll.target = plane.transform;
+		fly.airplane = Thing("airplane", 0, 1, -180);
+		fly.planecrash = Thing("planecrash", 0, 1, -180);
+		fly.crashbase = Thing("crashbase", 0, 0, -180);
+		fly.camr2 = Thing("camr2", 0, 3, -190);
+		fly.explo1 = Thing("explo1", 0, 0, -200);
+		fly.explo1.AddComponent<Rigidbody>().isKinematic = true;
+		fly.pareff1 = Thing("pareff1", 0, 0, -200);
+		fly.pareff2 = Thing("pareff2", 0, 0, -200);
+		fly.pareff3 = Thing("pareff3", 0, 0, -200);
+		fly.pareff4 = Thing("pareff4", 0, 0, -200);
+		fly.objleft2 = Thing("objleft2", 0, 0, -200);
+		fly.planecube = Thing("planecube", 0, 0, 1300);
+		fly.planecube1 = Thing("planecube1", 0, 0, 2800);
+		fly.clone = new GameObject[17];
+		for (int i = 0; i < 17; i++)
+		{
+			fly.clone[i] = Thing("debris", 0, 0, -200);
+			fly.clone[i].AddComponent<Rigidbody>().isKinematic = true;
+		}
+		fly.texture = new Texture[4];
+		for (int i = 0; i < 4; i++) fly.texture[i] = new Texture { name = "texture" + i };
+
+		var field = Add<Clonescript>(new GameObject("clonegeneration"));
+		field.movingobj = plane;
+		field.airplanescript = fly;
+		fly.clonegeneration = field;
+		for (int n = 1; n <= 25; n++)
+		{
+			typeof(Clonescript).GetField("obj" + n).SetValue(field, Obstacle("obj" + n));
+			typeof(Clonescript).GetField("objarr" + n).SetValue(field, new GameObject[n == 21 ? 50 : 6]);
+		}
+
+		var waves = Add<prefebScript>(new GameObject("prefeb"));
+		waves.target = plane.transform;
+		foreach (var name in new[] { "cube", "capsule", "sphare", "cylinder", "newobj" })
+		{
+			typeof(prefebScript).GetField(name).SetValue(waves, Obstacle(name));
+			typeof(prefebScript).GetField(name + "s").SetValue(waves, Obstacle(name + "s"));
+		}
+		waves.cube1 = new GameObject[42]; waves.sphare1 = new GameObject[42]; waves.cylinder1 = new GameObject[42]; waves.capsule1 = new GameObject[42];
+		waves.cubes1 = new GameObject[42]; waves.sphares1 = new GameObject[42]; waves.cylinders1 = new GameObject[42]; waves.capsules1 = new GameObject[42];
+		waves.sphere = new GameObject[32];
+		waves.spheres1 = new GameObject[36];
+	}
+
+	/// <summary>A scene object with a blank renderer.</summary>
+	static GameObject Thing(string name, float x, float y, float z)
+	{
+		var go = new GameObject(name);
+		go.transform.position = new Vector3(x, y, z);
+		go.AddComponent<Renderer>();
+		return go;
+	}
+
+	/// <summary>An obstacle prefab: a tall box that the flying plane can hit.</summary>
+	static GameObject Obstacle(string name)
+	{
+		var go = Player.Prefab(name);
+		go.AddComponent<Collider>().size = new Vector3(2, Height, 2);
+		go.AddComponent<Renderer>();
+		return go;
+	}
+
+	static readonly float Height = 20;
 }

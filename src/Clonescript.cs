@@ -253,7 +253,7 @@ public movobjscr airplanescript;
 
 		// Each band has its own threshold p..p24 that sits inside its 1000-unit block. Once the
 		// band is rebuilt, the threshold moves 1000 ahead with it.
-		if(movingobj.transform.position.z <= p)
+		if(movingobj.transform.position.z >= p)
 		{
 		// The createclone methods share the field i and leave it at j. So after the first pass,
 		// i++ ends this loop, and one trigger moves m and p by 1000 only once.
@@ -272,7 +272,7 @@ public movobjscr airplanescript;
 		
 		// The other bands follow the same pattern as the first. In the pairing, p(n) guards
 		// createclone(n+2) and m(n) moves it; only p1/n1 and p2/n2 break the naming.
-		if(movingobj.transform.position.z <= p1)
+		if(movingobj.transform.position.z >= p1)
 		{
 			for(i = 0;  i < j;i++)
 			{
@@ -286,7 +286,7 @@ public movobjscr airplanescript;
 
 		
 		
-		if(movingobj.transform.position.z <= p2)
+		if(movingobj.transform.position.z >= p2)
 		{
 			for( i = 0;i < j  ;i++)
 			{
@@ -298,7 +298,7 @@ public movobjscr airplanescript;
 			}
 		}
 
-		if (movingobj.transform.position.z <= p3)
+		if (movingobj.transform.position.z >= p3)
 		{
 			for(i = 0;i < j  ;i++)
 			{
@@ -311,7 +311,7 @@ public movobjscr airplanescript;
 			 
 		}
 
-		if(movingobj.transform.position.z <= p4)
+		if(movingobj.transform.position.z >= p4)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -325,7 +325,7 @@ public movobjscr airplanescript;
 		}
 
 		
-		if(movingobj.transform.position.z <= p5)
+		if(movingobj.transform.position.z >= p5)
 		{
 		     for(i = 0; i < j  ;i++)
 			{
@@ -337,7 +337,7 @@ public movobjscr airplanescript;
 		}
 
 		
-		if(movingobj.transform.position.z <= p6)
+		if(movingobj.transform.position.z >= p6)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -348,7 +348,7 @@ public movobjscr airplanescript;
 		}
 
 		
-		if(movingobj.transform.position.z <= p7)
+		if(movingobj.transform.position.z >= p7)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -358,7 +358,7 @@ public movobjscr airplanescript;
 			}
 		}
 
-		if(movingobj.transform.position.z <= p8)
+		if(movingobj.transform.position.z >= p8)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -371,7 +371,7 @@ public movobjscr airplanescript;
 
 		
 		
-		if(movingobj.transform.position.z <= p9)
+		if(movingobj.transform.position.z >= p9)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -381,7 +381,7 @@ public movobjscr airplanescript;
 			}
 		}
 
-		if (movingobj.transform.position.z <= p10)
+		if (movingobj.transform.position.z >= p10)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -392,7 +392,7 @@ public movobjscr airplanescript;
 			}
 		}
 
-		if(movingobj.transform.position.z <= p11)
+		if(movingobj.transform.position.z >= p11)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -404,7 +404,7 @@ public movobjscr airplanescript;
 
 		}
 
-		if(movingobj.transform.position.z <= p12)
+		if(movingobj.transform.position.z >= p12)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -417,7 +417,7 @@ public movobjscr airplanescript;
 
 		
 
-		if (movingobj.transform.position.z <= p13)
+		if (movingobj.transform.position.z >= p13)
 		{
 			for( i = 0; i < j  ;i++)
 			{
@@ -428,7 +428,7 @@ public movobjscr airplanescript;
 			}
 		}
 
-		if (movingobj.transform.position.z <= p14)
+		if (movingobj.transform.position.z >= p14)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -440,7 +440,7 @@ public movobjscr airplanescript;
 		}
 
 		
-		if (movingobj.transform.position.z <= p15)
+		if (movingobj.transform.position.z >= p15)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -453,7 +453,7 @@ public movobjscr airplanescript;
 
 		
 		
-		if (movingobj.transform.position.z <= p16)
+		if (movingobj.transform.position.z >= p16)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -464,7 +464,7 @@ public movobjscr airplanescript;
 			}
 		}
 
-		if (movingobj.transform.position.z <= p17)
+		if (movingobj.transform.position.z >= p17)
 		{
 		   for(i = 0; i < j  ;i++)
 			{
@@ -476,7 +476,7 @@ public movobjscr airplanescript;
 		}
 
 		
-		if (movingobj.transform.position.z <= p18)
+		if (movingobj.transform.position.z >= p18)
 		{
 
 			for(i = 0; i < j  ;i++)
@@ -490,7 +490,7 @@ public movobjscr airplanescript;
 		}
 
 		
-		if (movingobj.transform.position.z <= p19)
+		if (movingobj.transform.position.z >= p19)
 		{
 		   for(i = 0; i < j  ;i++)
 			{
@@ -502,7 +502,7 @@ public movobjscr airplanescript;
 		}
 
 		
-		if (movingobj.transform.position.z <= p20)
+		if (movingobj.transform.position.z >= p20)
 		{
 			for( i = 0; i < j  ;i++)
 			{
@@ -514,7 +514,7 @@ public movobjscr airplanescript;
 		}
 
 		
-		if (movingobj.transform.position.z <= p21)
+		if (movingobj.transform.position.z >= p21)
 		{
 			for( i = 0; i < j  ;i++)
 			{
@@ -525,7 +525,7 @@ public movobjscr airplanescript;
 			}
 		}
 
-		if(movingobj.transform.position.z <= p22)
+		if(movingobj.transform.position.z >= p22)
 		{
 			for( i = 0; i < j  ;i++)
 			{
@@ -536,7 +536,7 @@ public movobjscr airplanescript;
 			}
 		}
 
-		if(movingobj.transform.position.z <= p23)
+		if(movingobj.transform.position.z >= p23)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -548,7 +548,7 @@ public movobjscr airplanescript;
 		}
 
 		
-		if(movingobj.transform.position.z <= p24)
+		if(movingobj.transform.position.z >= p24)
 		{
 			for(i = 0; i < j  ;i++)
 			{
@@ -1350,12 +1350,12 @@ public movobjscr airplanescript;
 				if(count >= k && count < l)
 				{
 					var vec3 = new Vector3(Random.Range(m1, m2), 0, Random.Range(m24 + 981, m24 + 1000));
-					// countnew changes to 2 here, at slot k of the last band on the first pass.
+					// countnew changes to 2 here, at the last slot of the last band on the first pass.
 					// Every later call of every createclone takes the reposition branch.
 					if(countnew == 1)
 					{
 					objarr25[count] = (GameObject)Instantiate(obj25,vec3,Quaternion.identity);
-						countnew = 2;
+						if(count == l - 1) countnew = 2;
 					}
 					else
 					{

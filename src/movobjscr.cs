@@ -69,6 +69,7 @@ public Font font1;// font style
 public bool flagscorepopup=false;// score and high score shown on popup
 
 public void Start(){// for starting 
+Main();// read the screen size first: OnGUI scales every rectangle by it
 Bonjour.StartAdd1(true);// to start the ad function in the land page.
 time1=Time.time;// time1 for speed control
 StartCoroutine(callcamera());//camera intro 
@@ -490,6 +491,7 @@ rotat=false;
 		Vector3 cam2pos=camr2.transform.position;cam2pos.y-=.004f;camr2.transform.position=cam2pos;
 		}
 	if((i%2)==0){yield return new WaitForSeconds(.000001f);}}// for 350 frames it will call every 2 frames
+	StartCoroutine(cameramovback());// camera pulls back once the climb is over
 	}}
 yield return new WaitForSeconds(1);
 flagrotation=false;

@@ -11,6 +11,8 @@ namespace UnityEngine
 		public Vector3 velocity;
 		public bool isKinematic;
 		public bool freezeRotation;
+		/// <summary>Set by the level, as in its file; only FreezePositionY is kept to.</summary>
+		public RigidbodyConstraints constraints;
 		internal System.Collections.Generic.HashSet<Collider> touching = new System.Collections.Generic.HashSet<Collider>();
 
 		/// <summary>A force over one step of the stand-in's physics (one frame), on a mass of 1.</summary>
@@ -25,6 +27,9 @@ namespace UnityEngine
 			AddForce(direction * (explosionForce * (1 - distance / explosionRadius)));
 		}
 	}
+
+	[Flags]
+	public enum RigidbodyConstraints { None = 0, FreezePositionY = 4 }
 
 	public class Collider : Component
 	{

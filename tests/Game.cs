@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -19,8 +20,14 @@ public abstract class Game
 		for (int i = 0; i < n; i++) Player.Frame();
 	}
 
-	protected static T Script<T>() where T : Component => Player.Find("menu").Concat(Player.Find("plane")).Concat(Player.Find("drumkit"))
-		.Select(go => go.GetComponent<T>()).First(c => c != null);
+	/// <summary>Runs frames until the condition holds, at most ten thousand.</summary>
+	protected static void Until(Func<bool> done)
+	{
+		for (int i = 0; i < 10000 && !done(); i++) Player.Frame();
+		Assert.True(done());
+	}
+
+	protected static GameObject One(string name) => Player.Find(name).Single();
 
 	protected static bool Drew(string start) => Player.Drawn.Any(d => d.StartsWith(start));
 

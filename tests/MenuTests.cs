@@ -67,4 +67,18 @@ public class MenuTests : Game
 		Frames(61);
 		Assert.True(Drew("texture soundtex "));
 	}
+
+	[Fact]
+	public void MutedChoiceCarriesIntoTheLevel()
+	{
+		Frames(400);
+		Player.Tap(350, 520);
+		Player.Tap(350, 340);
+		Until(() => Player.Log[^1] == "load cube Runner1");
+		Frames(1);
+		Assert.Equal("ad StartAdd1(True)", Player.Log[^1]);
+		Assert.Equal(0, Heard("Airoplanesound"));
+		Player.Tap(50, 600);
+		Assert.True(Drew("texture pausesoundon"));
+	}
 }
