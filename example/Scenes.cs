@@ -12,6 +12,8 @@ public static class Scenes
 		Player.Reset();
 		Player.Builders["guiscene"] = Menu;
 		Player.Builders["cube Runner1"] = Level;
+		Player.Builders["drums"] = Drums;
+		Player.Builders["sandbox"] = Sandbox;
 		Player.LoadLevel(level);
 	}
 
@@ -134,4 +136,46 @@ public static class Scenes
 	}
 
 	static readonly float Height = 20;
+
+	/// <summary>drums: the kit in front of the camera, each piece at its own point of the screen.</summary>
+	static void Drums()
+	{
+		var camera = new GameObject("camera") { tag = "MainCamera" };
+		camera.transform.position = new Vector3(0, 0, -10);
+		camera.AddComponent<Camera>();
+		var kit = Add<drumcsript>(new GameObject("drumkit"));
+		kit.leftdrum = Piece("leftdrum", "leftdrum", 240, 450, 3);
+		kit.middrum = Piece("middrum", "middrum", 480, 450, 3);
+		kit.Rightdrum = Piece("Rightdrum", "rgtdrum", 720, 450, 3);
+		Piece("leftcymbal", "leftcyc", 120, 180, 2);
+		Piece("midleftcymbal", "midleftcyc", 300, 180, 2);
+		Piece("midcymbal", "midcyc", 480, 180, 2);
+		Piece("midrightcymbal", "midrgtcyc", 660, 180, 2);
+		Piece("rightcymbal", "rgtcyc", 840, 180, 2);
+	}
+
+	/// <summary>A tagged box 10 in front of the drums' camera, seen at GUI point (x, y).</summary>
+	static GameObject Piece(string name, string tag, float x, float y, float width)
+	{
+		float tan = (float)System.Math.Tan(System.Math.PI / 6) * 10;
+		var go = Thing(name, (x / 480 - 1) * tan * 1.5f, (1 - y / 320) * tan, 0);
+		go.tag = tag;
+		go.AddComponent<Collider>().size = new Vector3(width, 1, 1);
+		return go;
+	}
+
+	/// <summary>sandbox: a camera that looks at a moving target, an object that eases its rotation, a
+	/// GUI button that follows the pointer.</summary>
+	static void Sandbox()
+	{
+		var target = Thing("target", 10, 0, 10);
+		target.AddComponent<Rigidbody>().velocity = new Vector3(2, 1, 0);
+		var camera = new GameObject("camera") { tag = "MainCamera" };
+		camera.AddComponent<Camera>();
+		Add<SmoothLookAt>(camera).target = target.transform;
+		var cube = Thing("cube", 0, 0, 5);
+		cube.transform.rotation = Quaternion.Euler(0, 30, 0);
+		Add<NewBehaviourScript>(cube);
+		Add<GUIC>(new GameObject("gui"));
+	}
 }
