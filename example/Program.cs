@@ -27,7 +27,7 @@ public static class Program
 				case "tilt": Player.Tilt(F(a[1]), F(a[2]), F(a[3])); break;
 				case "pause": Player.Pause(); break;
 				case "show": foreach (var d in Player.Drawn) Console.WriteLine(d); break;
-				case "where": foreach (var s in Scenes.Where(line.Substring(6))) Console.WriteLine(s); break;
+				case "where": foreach (var s in Scenes.Where(line.Trim().Substring(5).Trim())) Console.WriteLine(s); break;
 				default: Console.WriteLine("unknown command: " + line); break;
 			}
 		}
