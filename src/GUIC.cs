@@ -15,7 +15,7 @@ public class GUIC : MonoBehaviour
     
     public virtual void OnGUI()
     {
-        // Flips mouse y into GUI space, assuming a 450-pixel-high screen.
-        GUI.Button(new Rect(Input.mousePosition.x, 450 - Input.mousePosition.y, 50, 25), "Play");
+        // Flips mouse y into GUI space.
+        GUI.Button(new Rect(Input.mousePosition.x, Screen.height - Input.mousePosition.y, 50, 25), "Play");
     }
 }

@@ -17,7 +17,7 @@ public class NewBehaviourScript : MonoBehaviour
     {
         float num = Input.GetAxis("Horizontal") * tiltAngle;
         float num2 = Input.GetAxis("Vertical") * tiltAngle;
-        Quaternion quaternion = Quaternion.Euler(transform.localEulerAngles.x, transform.localEulerAngles.y, transform.localEulerAngles.z);
+        Quaternion quaternion = Quaternion.Euler(num2, transform.localEulerAngles.y, num);
         print(quaternion);
         // Slerp factor is deltaTime * smooth: at 60 fps and smooth 2, each frame moves about 3%
         // toward the target.

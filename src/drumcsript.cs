@@ -57,6 +57,9 @@ public class drumcsript : MonoBehaviour
 			}
 			
 		}
+		// flags1 holds the middle drum silent while the button stays down; letting go clears it.
+		if(!Input.GetMouseButton(0))
+			flags1=false;
 		
 		// Each key has its own flag, so holding a key runs one repeating coroutine instead of
 		// starting a new one each frame.
@@ -289,8 +292,8 @@ public class drumcsript : MonoBehaviour
 		
 	}
 	/// <summary>
-	/// Runs every frame while the button is held, so the sound plays again each frame with no
-	/// spacing.
+	/// Runs every frame while the button is held. The middle drum sounds once a press; the other
+	/// pieces sound again each frame with no spacing.
 	/// </summary>
 	public void mousecli()
 	{
@@ -307,9 +310,6 @@ public class drumcsript : MonoBehaviour
 				print ("tester");
 				flags1=true;
 			}
-				// flags1 is always reset here, so it never stays true and never blocks the next
-				// frame.
-				flags1=false;
 		}
 		if(hit.collider.gameObject.tag=="rgtcyc")
 			AudioSource.PlayClipAtPoint(roll,new Vector3(0,0,0));

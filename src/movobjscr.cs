@@ -79,7 +79,7 @@ StartCoroutine(airplanerotation());// rotate plane after take off..
 }
 public void Update(){
 iPhoneSettings.screenCanDarken = false;
-iPhoneSettings.screenCanDarken = true;
+iPhoneSettings.screenCanDarken = false;
 if (flagantirotation){//rotate the plane
 transform.Rotate(Vector3.right * Time.deltaTime * 15);
 StartCoroutine(airplanerotation());//plane rotation
@@ -110,7 +110,7 @@ score=(int)((transform.position.z/10)+22) ;//score
 	pareff4.transform.position=transform.position;
 }
 if(!fireflag){// off the fire effect 
-	pareff1.active=pareff2.active=pareff3.active=objleft2.active=false;
+	pareff1.active=pareff2.active=pareff3.active=pareff4.active=objleft2.active=false;
 }
 
 var inp=Input.GetAxis("Horizontal");
@@ -132,13 +132,14 @@ if(!collision){ rigidbody.velocity=transform.forward*speed;}// rigidbody plane o
 }
 
 /// <summary>
-/// A collision runs the crash sequence as a coroutine. It hides the renderers, scatters debris
+/// The first collision runs the crash sequence as a coroutine. It hides the renderers, scatters debris
 /// once, stops the plane, waits 3 s in total, then opens the popup. After that it stores the score
 /// under "Hs" if it beats the stored one. A key that has not been stored yet reads as 0, so any
 /// positive first score is saved.
 /// </summary>
 public IEnumerator OnCollisionEnter(Collision other)// on collision happens 
 {
+if(collision) yield break;// later contacts, such as falling debris, do not rerun the crash
 Component[] renderers = GetComponentsInChildren(typeof(Renderer));// to turnoff the cube rederer after explosion 
 foreach(Component r in renderers) {((Renderer)r).enabled = false;}
 smoothfoll.enabled=false;// camera follow off
@@ -373,7 +374,7 @@ v=clone[12].transform.position;v.z=transform.position.z +1;clone[12].transform.p
 v=clone[13].transform.position;v.z=transform.position.z +5;clone[13].transform.position=v;
 v=clone[14].transform.position;v.z=transform.position.z +7;clone[14].transform.position=v;
 v=clone[15].transform.position;v.z=transform.position.z +8;clone[15].transform.position=v;
-v=clone[15].transform.position;v.z=transform.position.z +2;clone[15].transform.position=v;
+v=clone[16].transform.position;v.z=transform.position.z +2;clone[16].transform.position=v;
 //	for tower is there
 v=clone[10].transform.position;v.y=transform.position.y;clone[10].transform.position=v;
 v=clone[11].transform.position;v.y=transform.position.y;clone[11].transform.position=v;
@@ -381,7 +382,7 @@ v=clone[12].transform.position;v.y=transform.position.y;clone[12].transform.posi
 v=clone[13].transform.position;v.y=transform.position.y;clone[13].transform.position=v;
 v=clone[14].transform.position;v.y=transform.position.y;clone[14].transform.position=v;
 v=clone[15].transform.position;v.y=transform.position.y;clone[15].transform.position=v;
-v=clone[15].transform.position;v.y=transform.position.y;clone[15].transform.position=v;
+v=clone[16].transform.position;v.y=transform.position.y;clone[16].transform.position=v;
 
 v=clone[10].transform.position;v.x=transform.position.x +Random.Range(4,8);clone[10].transform.position=v;
 v=clone[11].transform.position;v.x=transform.position.x +Random.Range(4,8);clone[11].transform.position=v;
@@ -389,7 +390,7 @@ v=clone[12].transform.position;v.x=transform.position.x +Random.Range(4,8);clone
 v=clone[13].transform.position;v.x=transform.position.x +Random.Range(4,8);clone[13].transform.position=v;
 v=clone[14].transform.position;v.x=transform.position.x -Random.Range(4,8);clone[14].transform.position=v;
 v=clone[15].transform.position;v.x=transform.position.x -Random.Range(4,8);clone[15].transform.position=v;
-v=clone[15].transform.position;v.x=transform.position.x -Random.Range(4,8);clone[15].transform.position=v;//pos_x fordirection of right side
+v=clone[16].transform.position;v.x=transform.position.x -Random.Range(4,8);clone[16].transform.position=v;//pos_x fordirection of right side
 
 //selected cubes in clone
 clone[11].rigidbody.isKinematic=clone[12].rigidbody.isKinematic=clone[13].rigidbody.isKinematic=clone[14].rigidbody.isKinematic=clone[15].rigidbody.isKinematic=clone[16].rigidbody.isKinematic=false;

@@ -66,5 +66,11 @@ public class DrumTests : Game
 		Player.Mouse(240, 450);
 		Frames(1);
 		Assert.Equal(count, Player.Log.Count);
+		// Taps with no frame between them are one touch held down: the middle drum sounds once.
+		Player.Tap(480, 450); Player.Tap(480, 450); Player.Tap(480, 450);
+		Assert.Equal(2, Heard("middrumaudio"));
+		Frames(1);
+		Player.Tap(480, 450);
+		Assert.Equal(3, Heard("middrumaudio"));
 	}
 }

@@ -43,14 +43,18 @@ public class SandboxTests : Game
 		Player.Mouse(100, 200);
 		Frames(1);
 		Assert.Contains("print (100.0, 440.0, 0.0)", Player.Log);
-		Assert.Equal(new[] { "button 100 10 50 25 Play" }, Player.Drawn);
+		Assert.Equal(new[] { "button 100 200 50 25 Play" }, Player.Drawn);
 	}
 
 	[Fact]
-	public void RotationIsEasedTowardItsOwnEulerAnglesWhichArePrinted()
+	public void RotationIsEasedTowardItsOwnHeadingWhichIsPrintedAndTiltedByTheAxes()
 	{
 		Frames(30);
 		Assert.Contains("print (0.0, 0.3, 0.0, 1.0)", Player.Log);
+		Assert.Equal(30, One("cube").transform.eulerAngles.y, 3);
+		Player.Axis("Horizontal", 1);
+		Frames(240);
+		Assert.Equal(30, One("cube").transform.eulerAngles.z, 0);
 		Assert.Equal(30, One("cube").transform.eulerAngles.y, 3);
 	}
 }
