@@ -15,12 +15,12 @@ public class NewBehaviourScript : MonoBehaviour
     
     public virtual void Update()
     {
-        float num = Input.GetAxis("Horizontal") * tiltAngle;
-        float num2 = Input.GetAxis("Vertical") * tiltAngle;
-        Quaternion quaternion = Quaternion.Euler(num2, transform.localEulerAngles.y, num);
-        print(quaternion);
+        float tiltAroundZ = Input.GetAxis("Horizontal") * tiltAngle;
+        float tiltAroundX = Input.GetAxis("Vertical") * tiltAngle;
+        Quaternion target = Quaternion.Euler(tiltAroundX, transform.localEulerAngles.y, tiltAroundZ);
+        print(target);
         // Slerp factor is deltaTime * smooth: at 60 fps and smooth 2, each frame moves about 3%
         // toward the target.
-        transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * smooth);
+        transform.rotation = Quaternion.Slerp(transform.rotation, target, Time.deltaTime * smooth);
     }
 }
