@@ -103,9 +103,8 @@ public class drumcsript : MonoBehaviour
 	/// </summary>
 	IEnumerator audioduro()
 	{
-		bool b=true;
 		int count=0;
-		while(Input.GetKey("5")==b)
+		while(Input.GetKey("5"))
 		{
 			count++;
 			AudioSource.PlayClipAtPoint(rdrumaudio,new Vector3(0,0,0));
@@ -127,9 +126,8 @@ public class drumcsript : MonoBehaviour
 	}
 	IEnumerator audioduro1()
 	{
-		bool b=true;
 		int count=0;
-		while(Input.GetKey("0")==b)
+		while(Input.GetKey("0"))
 		{
 			count++;
 			AudioSource.PlayClipAtPoint(middrumaudio,new Vector3(0,0,0));
@@ -146,9 +144,8 @@ public class drumcsript : MonoBehaviour
 	}
 	IEnumerator audioduro2()
 	{
-		bool b=true;
 		int count=0;
-		while(Input.GetKey("1")==b)
+		while(Input.GetKey("1"))
 		{
 			count++;
 			
@@ -165,9 +162,8 @@ public class drumcsript : MonoBehaviour
 	}
 	IEnumerator audioduro3()
 	{
-		bool b=true;
 		int count=0;
-		while(Input.GetKey("2")==b)
+		while(Input.GetKey("2"))
 		{
 			count++;
 			
@@ -184,9 +180,8 @@ public class drumcsript : MonoBehaviour
 	}
 	IEnumerator audioduro4()
 	{
-		bool b=true;
 		int count=0;
-		while(Input.GetKey("3")==b)
+		while(Input.GetKey("3"))
 		{
 			count++;
 			
@@ -203,9 +198,8 @@ public class drumcsript : MonoBehaviour
 	}
 	IEnumerator audioduro5()
 	{
-		bool b=true;
 		int count=0;
-		while(Input.GetKey("4")==b)
+		while(Input.GetKey("4"))
 		{
 			count++;
 			
@@ -222,9 +216,8 @@ public class drumcsript : MonoBehaviour
 	}
 	IEnumerator audioduro6()
 	{
-		bool b=true;
 		int count=0;
-		while(Input.GetKey("6")==b)
+		while(Input.GetKey("6"))
 		{
 			count++;
 			
@@ -243,9 +236,8 @@ public class drumcsript : MonoBehaviour
 	}
 	IEnumerator audioduro7()
 	{
-		bool b=true;
 		int count=0;
-		while(Input.GetKey("7")==b)
+		while(Input.GetKey("7"))
 		{
 			count++;
 			
@@ -297,7 +289,6 @@ public class drumcsript : MonoBehaviour
 	/// </summary>
 	public void mousecli()
 	{
-		bool a=true;
 		// Tags are checked one after another; a collider matches at most one, since it has a
 		// single tag.
 		if(hit.collider.gameObject.tag=="middrum" && flags1==false)
@@ -305,7 +296,7 @@ public class drumcsript : MonoBehaviour
 			print ("tester");
 			AudioSource.PlayClipAtPoint(middrumaudio,new Vector3(0,0,0));
 			StartCoroutine(rotationdrum());
-			if(Input.GetMouseButton(0)==a)
+			if(Input.GetMouseButton(0))
 			{
 				print ("tester");
 				flags1=true;

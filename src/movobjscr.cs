@@ -177,7 +177,6 @@ if(PlayerPrefs.GetInt("Hs")<score){PlayerPrefs.SetInt("Hs",score);}//to compare 
 /// nothing.
 /// </summary>
 public void OnGUI(){//GUI 
-bool flag1=true;
 GUI.skin.button	=	style;// skin style for text 
 if(dontdisscript.sound==false){flagsoundon=false;}//check for sound in dont destroy
 GUI.skin.font=f;//font in gui
@@ -240,7 +239,7 @@ AudioListener.volume=1;
 
 // The quit screen only opens during normal play, while flagpause is true. It pauses time in the
 // same way the pause screen does.
-if(Input.GetKey("escape") && flagpause==flag1 ){flagscape=true;}// back key or quit screen
+if(Input.GetKey("escape") && flagpause==true ){flagscape=true;}// back key or quit screen
 if(flagscape==true){// quiting screen 
 flagpause=false;
 GUI.DrawTexture(new Rect((Screen.width-474*w/1024)/2,(Screen.height-370*h/768)/2,474*w/1024,370*h/768), quitscreen);// to show quit screen.

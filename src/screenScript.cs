@@ -91,7 +91,6 @@ public class screenScript : MonoBehaviour
 	}
 	
 	void   OnGUI(){
-		bool b=true;
 		GUI.skin.button=style;
 		// A clip is set first and this flag is raised, so playback happens on the next OnGUI pass,
 		// not at the click.
@@ -138,7 +137,7 @@ public class screenScript : MonoBehaviour
 			
 			// The shared static dontdisscript.sound decides which sound texture and button are
 			// shown, so the choice carries over from other scenes.
-			if(dontdisscript.sound==b)
+			if(dontdisscript.sound==true)
 				flagsoundoff=false;
 			if(dontdisscript.sound==false)
 				flagsoundoff=true;
