@@ -79,7 +79,6 @@ StartCoroutine(airplanerotation());// rotate plane after take off..
 }
 public void Update(){
 iPhoneSettings.screenCanDarken = false;
-iPhoneSettings.screenCanDarken = false;
 if (flagantirotation){//rotate the plane
 transform.Rotate(Vector3.right * Time.deltaTime * 15);
 StartCoroutine(airplanerotation());//plane rotation
@@ -165,7 +164,6 @@ fireflag=true;// fire on
 yield return new WaitForSeconds(1);// wait for 1s
 clonegeneration.enabled=false;// clone generation off
 yield return new WaitForSeconds(2);// 2s
-fireflag=false;
 fireflag=false;// all effect of fire off
 StartCoroutine(popup1());//Pop up one 
 if(PlayerPrefs.GetInt("Hs")<score){PlayerPrefs.SetInt("Hs",score);}//to compare score .
@@ -339,8 +337,8 @@ public void wait2(){// forcefield on clone
 // blast from the plane's position with radius 10.
 for(int a=0;a<17;++a){// rigidbody on all the clone
 clone[a].rigidbody.isKinematic=false;
-float force=10.0f;// clone force crash 
-float qAngle=600.0f;
+float explosionRadius=10.0f;// clone force crash 
+float explosionForce=600.0f;
 Vector3 Pos=transform.position;
 Vector3 v;
 
@@ -398,9 +396,7 @@ clone[4].rigidbody.isKinematic=clone[5].rigidbody.isKinematic=clone[6].rigidbody
 clone[8].rigidbody.isKinematic=clone[9].rigidbody.isKinematic=false;
 // force fields upside 
 clone[a].transform.rigidbody.AddForce(Vector3.up *300);
-// The argument order is force, then position, then radius, then upward modifier. qAngle (600) is
-// the strength and force (10) is the radius.
-clone[a].rigidbody.AddExplosionForce(qAngle,Pos,force,3.0f);
+clone[a].rigidbody.AddExplosionForce(explosionForce,Pos,explosionRadius,3.0f);
 }
 }
 
