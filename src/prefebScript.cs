@@ -146,36 +146,33 @@ public class prefebScript : MonoBehaviour
     public virtual void createforward()
     {
         flag2 = true;
-        int x = -400;
-        int y = 400;
+        int minX = -400;
+        int maxX = 400;
         int xPos = forwardXStart;
         int z;
-        int slot;
         Vector3 position;
         // xPos only paces the loop: 84 down to -80 in steps of 4 is 42 passes, one per slot.
         // Changing the step or the bounds changes the slot count and breaks the exactly-once fill.
         for (; xPos > forwardXEnd; xPos -= 4)
         {
-            z = forwardZ;
-            slot = count;
-            if (slot >= 0 && slot <= 10)
+            if (count >= 0 && count <= 10)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart, spawnZStart + 10));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart, spawnZStart + 10));
                 sphare1[count] = (GameObject)UnityEngine.Object.Instantiate(sphare, position, Quaternion.identity);
             }
-            if (slot > 10 && slot <= 20)
+            if (count > 10 && count <= 20)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 12, spawnZStart + 20));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 12, spawnZStart + 20));
                 cube1[count] = (GameObject)UnityEngine.Object.Instantiate(cube, position, Quaternion.identity);
             }
-            if (slot > 20 && slot <= 30)
+            if (count > 20 && count <= 30)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 22, spawnZStart + 30));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 22, spawnZStart + 30));
                 capsule1[count] = (GameObject)UnityEngine.Object.Instantiate(capsule, position, Quaternion.identity);
             }
-            if (slot > 30 && slot <= 41)
+            if (count > 30 && count <= 41)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 32, spawnZStart + 40));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 32, spawnZStart + 40));
                 cylinder1[count] = (GameObject)UnityEngine.Object.Instantiate(cylinder, position, Quaternion.identity);
             }
             count++;
@@ -186,26 +183,24 @@ public class prefebScript : MonoBehaviour
         // The offset start and a step of 5 still give 42 passes: 83 down to -122.
         while (xPos > forwardXEnd - 43)
         {
-            z = forwardZ + 4;
-            slot = count;
-            if (slot >= 0 && slot <= 10)
+            if (count >= 0 && count <= 10)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 42, spawnZStart + 50));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 42, spawnZStart + 50));
                 cylinder1[count] = (GameObject)UnityEngine.Object.Instantiate(cylinder, position, Quaternion.identity);
             }
-            if (slot > 10 && slot <= 20)
+            if (count > 10 && count <= 20)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 52, spawnZStart + 60));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 52, spawnZStart + 60));
                 sphare1[count] = (GameObject)UnityEngine.Object.Instantiate(sphare, position, Quaternion.identity);
             }
-            if (slot > 20 && slot <= 30)
+            if (count > 20 && count <= 30)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 62, spawnZStart + 70));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 62, spawnZStart + 70));
                 cube1[count] = (GameObject)UnityEngine.Object.Instantiate(cube, position, Quaternion.identity);
             }
-            if (slot > 30 && slot <= 41)
+            if (count > 30 && count <= 41)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 72, spawnZStart + 80));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 72, spawnZStart + 80));
                 capsule1[count] = (GameObject)UnityEngine.Object.Instantiate(capsule, position, Quaternion.identity);
             }
             count++;
@@ -215,26 +210,24 @@ public class prefebScript : MonoBehaviour
         xPos = forwardXStart;
         while (xPos > forwardXEnd)
         {
-            z = forwardZ + 8;
-            slot = count;
-            if (slot >= 0 && slot <= 10)
+            if (count >= 0 && count <= 10)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 82, spawnZStart + 90));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 82, spawnZStart + 90));
                 capsule1[count] = (GameObject)UnityEngine.Object.Instantiate(capsule, position, Quaternion.identity);
             }
-            if (slot > 10 && slot <= 20)
+            if (count > 10 && count <= 20)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 92, spawnZStart + 100));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 92, spawnZStart + 100));
                 cylinder1[count] = (GameObject)UnityEngine.Object.Instantiate(cylinder, position, Quaternion.identity);
             }
-            if (slot > 20 && slot <= 30)
+            if (count > 20 && count <= 30)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 102, spawnZStart + 110));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 102, spawnZStart + 110));
                 sphare1[count] = (GameObject)UnityEngine.Object.Instantiate(sphare, position, Quaternion.identity);
             }
-            if (slot > 30 && slot <= 41)
+            if (count > 30 && count <= 41)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 112, spawnZStart + 120));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 112, spawnZStart + 120));
                 cube1[count] = (GameObject)UnityEngine.Object.Instantiate(cube, position, Quaternion.identity);
             }
             count++;
@@ -244,26 +237,24 @@ public class prefebScript : MonoBehaviour
         xPos = forwardXStart;
         while (xPos > forwardXEnd)
         {
-            z = forwardZ + 12;
-            slot = count;
-            if (slot >= 0 && slot <= 10)
+            if (count >= 0 && count <= 10)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 122, spawnZStart + 130));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 122, spawnZStart + 130));
                 cube1[count] = (GameObject)UnityEngine.Object.Instantiate(cube, position, Quaternion.identity);
             }
-            if (slot > 10 && slot <= 20)
+            if (count > 10 && count <= 20)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 132, spawnZStart + 140));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 132, spawnZStart + 140));
                 capsule1[count] = (GameObject)UnityEngine.Object.Instantiate(capsule, position, Quaternion.identity);
             }
-            if (slot > 20 && slot <= 30)
+            if (count > 20 && count <= 30)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 142, spawnZStart + 150));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 142, spawnZStart + 150));
                 cylinder1[count] = (GameObject)UnityEngine.Object.Instantiate(cylinder, position, Quaternion.identity);
             }
-            if (slot > 30 && slot <= 41)
+            if (count > 30 && count <= 41)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStart + 152, spawnZStart + 160));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStart + 152, spawnZStart + 160));
                 sphare1[count] = (GameObject)UnityEngine.Object.Instantiate(sphare, position, Quaternion.identity);
             }
             count++;
@@ -275,10 +266,10 @@ public class prefebScript : MonoBehaviour
         z = spawnZStart;
         while (z <= spawnZStart + 60)
         {
-            xPos = x - 2;
+            xPos = minX - 2;
             sphere[count] = (GameObject)UnityEngine.Object.Instantiate(newobj, new Vector3(xPos, 0, z), Quaternion.identity);
             count++;
-            xPos = y + 2;
+            xPos = maxX + 2;
             sphere[count] = (GameObject)UnityEngine.Object.Instantiate(newobj, new Vector3(xPos, 0, z), Quaternion.identity);
             count++;
             z += 4;
@@ -294,34 +285,31 @@ public class prefebScript : MonoBehaviour
     public virtual void createforward1()
     {
         flag2 = true;
-        int x = -400;
-        int y = 400;
+        int minX = -400;
+        int maxX = 400;
         int xPos = forwardXStart;
         int z;
-        int slot;
         Vector3 position;
         for (; xPos > forwardXEnd; xPos -= 4)
         {
-            z = forwardZ;
-            slot = count;
-            if (slot >= 0 && slot <= 10)
+            if (count >= 0 && count <= 10)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt, spawnZStartAlt + 10));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt, spawnZStartAlt + 10));
                 sphares1[count] = (GameObject)UnityEngine.Object.Instantiate(sphares, position, Quaternion.identity);
             }
-            if (slot > 10 && slot <= 20)
+            if (count > 10 && count <= 20)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 12, spawnZStartAlt + 20));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 12, spawnZStartAlt + 20));
                 cubes1[count] = (GameObject)UnityEngine.Object.Instantiate(cubes, position, Quaternion.identity);
             }
-            if (slot > 20 && slot <= 30)
+            if (count > 20 && count <= 30)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 22, spawnZStartAlt + 30));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 22, spawnZStartAlt + 30));
                 capsules1[count] = (GameObject)UnityEngine.Object.Instantiate(capsules, position, Quaternion.identity);
             }
-            if (slot > 30 && slot <= 41)
+            if (count > 30 && count <= 41)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 32, spawnZStartAlt + 40));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 32, spawnZStartAlt + 40));
                 cylinders1[count] = (GameObject)UnityEngine.Object.Instantiate(cylinders, position, Quaternion.identity);
             }
             count++;
@@ -330,26 +318,24 @@ public class prefebScript : MonoBehaviour
         xPos = forwardXStart - 1;
         while (xPos > forwardXEnd - 43)
         {
-            z = forwardZ + 4;
-            slot = count;
-            if (slot >= 0 && slot <= 10)
+            if (count >= 0 && count <= 10)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 42, spawnZStartAlt + 50));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 42, spawnZStartAlt + 50));
                 cylinders1[count] = (GameObject)UnityEngine.Object.Instantiate(cylinders, position, Quaternion.identity);
             }
-            if (slot > 10 && slot <= 20)
+            if (count > 10 && count <= 20)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 52, spawnZStartAlt + 60));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 52, spawnZStartAlt + 60));
                 sphares1[count] = (GameObject)UnityEngine.Object.Instantiate(sphares, position, Quaternion.identity);
             }
-            if (slot > 20 && slot <= 30)
+            if (count > 20 && count <= 30)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 62, spawnZStartAlt + 70));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 62, spawnZStartAlt + 70));
                 cubes1[count] = (GameObject)UnityEngine.Object.Instantiate(cubes, position, Quaternion.identity);
             }
-            if (slot > 30 && slot <= 41)
+            if (count > 30 && count <= 41)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 72, spawnZStartAlt + 80));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 72, spawnZStartAlt + 80));
                 capsules1[count] = (GameObject)UnityEngine.Object.Instantiate(capsules, position, Quaternion.identity);
             }
             count++;
@@ -359,26 +345,24 @@ public class prefebScript : MonoBehaviour
         xPos = forwardXStart;
         while (xPos > forwardXEnd)
         {
-            z = forwardZ + 8;
-            slot = count;
-            if (slot >= 0 && slot <= 10)
+            if (count >= 0 && count <= 10)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 82, spawnZStartAlt + 90));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 82, spawnZStartAlt + 90));
                 capsules1[count] = (GameObject)UnityEngine.Object.Instantiate(capsules, position, Quaternion.identity);
             }
-            if (slot > 10 && slot <= 20)
+            if (count > 10 && count <= 20)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 92, spawnZStartAlt + 100));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 92, spawnZStartAlt + 100));
                 cylinders1[count] = (GameObject)UnityEngine.Object.Instantiate(cylinders, position, Quaternion.identity);
             }
-            if (slot > 20 && slot <= 30)
+            if (count > 20 && count <= 30)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 102, spawnZStartAlt + 110));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 102, spawnZStartAlt + 110));
                 sphares1[count] = (GameObject)UnityEngine.Object.Instantiate(sphares, position, Quaternion.identity);
             }
-            if (slot > 30 && slot <= 41)
+            if (count > 30 && count <= 41)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 112, spawnZStartAlt + 120));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 112, spawnZStartAlt + 120));
                 cubes1[count] = (GameObject)UnityEngine.Object.Instantiate(cubes, position, Quaternion.identity);
             }
             count++;
@@ -388,26 +372,24 @@ public class prefebScript : MonoBehaviour
         xPos = forwardXStart;
         while (xPos > forwardXEnd)
         {
-            z = forwardZ + 12;
-            slot = count;
-            if (slot >= 0 && slot <= 10)
+            if (count >= 0 && count <= 10)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 122, spawnZStartAlt + 130));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 122, spawnZStartAlt + 130));
                 cubes1[count] = (GameObject)UnityEngine.Object.Instantiate(cubes, position, Quaternion.identity);
             }
-            if (slot > 10 && slot <= 20)
+            if (count > 10 && count <= 20)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 132, spawnZStartAlt + 140));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 132, spawnZStartAlt + 140));
                 capsules1[count] = (GameObject)UnityEngine.Object.Instantiate(capsules, position, Quaternion.identity);
             }
-            if (slot > 20 && slot <= 30)
+            if (count > 20 && count <= 30)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 142, spawnZStartAlt + 150));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 142, spawnZStartAlt + 150));
                 cylinders1[count] = (GameObject)UnityEngine.Object.Instantiate(cylinders, position, Quaternion.identity);
             }
-            if (slot > 30 && slot <= 41)
+            if (count > 30 && count <= 41)
             {
-                position = new Vector3(UnityEngine.Random.Range(x, y), 0, UnityEngine.Random.Range(spawnZStartAlt + 152, spawnZStartAlt + 160));
+                position = new Vector3(UnityEngine.Random.Range(minX, maxX), 0, UnityEngine.Random.Range(spawnZStartAlt + 152, spawnZStartAlt + 160));
                 sphares1[count] = (GameObject)UnityEngine.Object.Instantiate(sphares, position, Quaternion.identity);
             }
             count++;
@@ -419,10 +401,10 @@ public class prefebScript : MonoBehaviour
         z = spawnZStartAlt - 4;
         while (z <= spawnZStartAlt + 64)
         {
-            xPos = x - 2;
+            xPos = minX - 2;
             spheres1[count] = (GameObject)UnityEngine.Object.Instantiate(newobjs, new Vector3(xPos, 0, z), Quaternion.identity);
             count++;
-            xPos = y + 2;
+            xPos = maxX + 2;
             spheres1[count] = (GameObject)UnityEngine.Object.Instantiate(newobjs, new Vector3(xPos, 0, z), Quaternion.identity);
             count++;
             z += 4;
